@@ -192,7 +192,7 @@ namespace ClientServerApp
         
         public bool isConnected()
         {
-            return true;
+            return connection != null && connection.State == ConnectionState.Open;
         }
 
         public string getDataBasePath()

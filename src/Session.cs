@@ -102,6 +102,9 @@ namespace ClientServerApp
 
         public void Close()
         {
+            logger.Debug("Session.Close() called");
+            if (dbManager.isConnected())
+                dbManager.Disconnect();
         }
 
         #region GETTERS/SETTERS

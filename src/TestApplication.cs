@@ -17,6 +17,9 @@ namespace ClientServerApp
             // Build GUI
             InitializeComponent();
 
+            // Keep the window at the size of MainPanel
+            RestrictResize();
+
             // Set logging mode
             SetUpLoggingMode(mode);
 
