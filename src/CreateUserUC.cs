@@ -13,7 +13,7 @@ namespace ClientServerApp
             if (_instance == null)
                 return;
             parent.logger.Debug("CreateUserUC instance is being deleted");
-            _instance.Controls.Clear();
+            _instance.Dispose();
             _instance = null;
         }
         public static CreateUserUC Instance

@@ -7,6 +7,7 @@ using System.Data.OleDb;
 using System.Data.Common;
 using System.IO;
 using System.Data.SQLite;
+using System.Security.Cryptography;
 
 namespace ClientServerApp
 {
@@ -15,6 +16,8 @@ namespace ClientServerApp
         private Logger logger;
         private string dbDefaultPath = "mydatabase.sqlite";
         SQLiteConnection connection;
+        private const string passwordHashPrefix = "PBKDF2:";
+        private const int passwordHashIterations = 100000;
         public DBManager(int loggerMode = 0, string connectionString = "")
         {
             logger = new Logger(loggerMode);
@@ -36,6 +39,8 @@ namespace ClientServerApp
             bool success = false;
             try
             {
+                if (connection != null)
+                    connection.Dispose();
                 connection = new SQLiteConnection("Data Source=" + connectionString);
                 connection.Open();
                 success = true;
@@ -77,10 +82,11 @@ namespace ClientServerApp
             }
             command.CommandText = "INSERT INTO Users (LOGIN, PASSWORD, DOMAIN) VALUES (@username, @password, @domain)";
             command.Parameters.AddWithValue("@username", username);
-            command.Parameters.AddWithValue("@password", password);
+            command.Parameters.AddWithValue("@password", HashPassword(password));
             command.Parameters.AddWithValue("@domain", domain.ToUpper());
             command.CommandType = CommandType.Text;
             command.ExecuteNonQuery();
+            command.Dispose();
             if (!DoesUserExist(username, domain, password))
             {
                 logger.Warning("DBManager.InsertUser(): command was sent but user did not apper in DB");
@@ -108,12 +114,13 @@ namespace ClientServerApp
                 logger.Warning("DBManager.ChangePassword(): connection.CreateCommand() failed'");
                 return false;
             }
-            command.CommandText = "UPDATE Users SET password = @password WHERE UPPER(LOGIN) LIKE UPPER(@username) AND UPPER(DOMAIN) LIKE UPPER(@domain)";
-            command.Parameters.AddWithValue("@password", password);
+            command.CommandText = "UPDATE Users SET password = @password WHERE UPPER(LOGIN) = UPPER(@username) AND UPPER(DOMAIN) = UPPER(@domain)";
+            command.Parameters.AddWithValue("@password", HashPassword(password));
             command.Parameters.AddWithValue("@username", username);
             command.Parameters.AddWithValue("@domain", domain);
             command.CommandType = CommandType.Text;
             command.ExecuteNonQuery();
+            command.Dispose();
             if (!DoesUserExist(username, domain, password))
             {
                 logger.Warning("DBManager.InsertUser(): command was sent but password was not changed in DB");
@@ -148,6 +155,8 @@ namespace ClientServerApp
                 list.Add(Convert.ToString(reader["DOMAIN"]));
                 logger.Debug("DBManager.SelectDistinctDomains(): domain '" + domain + "' added!");
             }
+            reader.Close();
+            command.Dispose();
 
 
             logger.Debug("DBManager.SelectDistinctDomains(): FINISH");
@@ -166,21 +175,20 @@ namespace ClientServerApp
                 logger.Warning("DBManager.DoesUserExist(): connection.CreateCommand() failed'");
                 return false;
             }
-            command.CommandText = "SELECT * FROM Users WHERE UPPER(LOGIN) LIKE UPPER(@username) AND UPPER(DOMAIN) LIKE UPPER(@domain)";
+            command.CommandText = "SELECT * FROM Users WHERE UPPER(LOGIN) = UPPER(@username) AND UPPER(DOMAIN) = UPPER(@domain)";
             command.Parameters.AddWithValue("@username", username);
             command.Parameters.AddWithValue("@domain", domain);
-            if (!password.Equals(""))
-            {
-                command.CommandText = command.CommandText + " AND PASSWORD = @password";
-                command.Parameters.AddWithValue("@password", password);
-            }
             command.CommandType = CommandType.Text;
             SQLiteDataReader reader = command.ExecuteReader();
             int count = 0;
             while (reader.Read())
             {
-                count++;
+                // The stored password is a salted hash, so it is checked here and not in the query
+                if (password.Equals("") || IsPasswordValid(password, Convert.ToString(reader["PASSWORD"])))
+                    count++;
             }
+            reader.Close();
+            command.Dispose();
             if (count == 1)
             {
                 return true;
@@ -202,6 +210,34 @@ namespace ClientServerApp
 
             int loc = p.LastIndexOf('\\');
             return p.Substring(0, loc + 1);
+        }
+
+        /// <summary>
+        /// Salted PBKDF2 hash of a password, kept as "PBKDF2:salt:hash". A new salt is made unless the
+        /// stored value that gives it is passed.
+        /// </summary>
+        private static string HashPassword(string password, string storedPassword = null)
+        {
+            byte[] salt = new byte[16];
+            if (storedPassword == null)
+                using (RandomNumberGenerator random = RandomNumberGenerator.Create())
+                    random.GetBytes(salt);
+            else
+                salt = Convert.FromBase64String(storedPassword.Split(':')[1]);
+            using (Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password, salt, passwordHashIterations, HashAlgorithmName.SHA256))
+            {
+                return passwordHashPrefix + Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(pbkdf2.GetBytes(32));
+            }
+        }
+
+        /// <summary>
+        /// Rows written before passwords were hashed keep their plain password until it is changed.
+        /// </summary>
+        private static bool IsPasswordValid(string password, string storedPassword)
+        {
+            if (!storedPassword.StartsWith(passwordHashPrefix))
+                return password.Equals(storedPassword);
+            return HashPassword(password, storedPassword).Equals(storedPassword);
         }
     }
 }

@@ -15,15 +15,15 @@ namespace ClientServerApp
 
         #region GETTERS/SETTERS
         /// <summary>
-        /// Empties the control and drops the reference, so the next Instance call builds a fresh
-        /// control. Does nothing when no instance exists.
+        /// Disposes the control, which takes it out of MainPanel, and drops the reference, so the next
+        /// Instance call builds a fresh control. Does nothing when no instance exists.
         /// </summary>
         public static void Delete()
         {
             if (_instance == null)
                 return;
             parent.logger.Debug("LoginUC instance is being deleted");
-            _instance.Controls.Clear();
+            _instance.Dispose();
             _instance = null;
         }
         public static LoginUC Instance

@@ -17,7 +17,7 @@ namespace ClientServerApp
             if (_instance == null)
                 return;
             parent.logger.Debug("MainUC instance is being deleted");
-            _instance.Controls.Clear();
+            _instance.Dispose();
             _instance = null;
         }
         public static MainUC Instance

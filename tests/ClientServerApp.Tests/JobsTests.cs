@@ -1,5 +1,6 @@
 using System;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -16,7 +17,8 @@ namespace ClientServerApp.Tests
     {
         #region HELPERS
         /// <summary>
-        /// A new working directory holding a copy of the shipped database, with the given users in it.
+        /// A new working directory holding a copy of the shipped database, with the given users created
+        /// in it in that order.
         /// </summary>
         private static void NewWorkingDirectory(params string[] loginPasswordDomain)
         {
@@ -24,25 +26,25 @@ namespace ClientServerApp.Tests
             Directory.CreateDirectory(dir);
             File.Copy(Path.Combine(Path.GetDirectoryName(typeof(JobsTests).Assembly.Location), "mydatabase.sqlite"), Path.Combine(dir, "mydatabase.sqlite"));
             Directory.SetCurrentDirectory(dir);
+            DBManager dbManager = new DBManager();
             for (int i = 0; i < loginPasswordDomain.Length; i += 3)
             {
-                Query("INSERT INTO Users (LOGIN, PASSWORD, DOMAIN) VALUES (@p0, @p1, @p2)",
-                    loginPasswordDomain[i], loginPasswordDomain[i + 1], loginPasswordDomain[i + 2]);
+                Assert.True(dbManager.InsertUser(loginPasswordDomain[i], loginPasswordDomain[i + 2], loginPasswordDomain[i + 1]));
             }
+            if (dbManager.isConnected())
+                dbManager.Disconnect();
         }
 
         /// <summary>
         /// Runs SQL on the working directory's database; returns the rows, each as "COL|COL".
         /// </summary>
-        private static string[] Query(string sql, params object[] values)
+        private static string[] Query(string sql)
         {
             using (var connection = new SQLiteConnection("Data Source=mydatabase.sqlite"))
+            using (var command = connection.CreateCommand())
             {
                 connection.Open();
-                var command = connection.CreateCommand();
                 command.CommandText = sql;
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
                 using (var reader = command.ExecuteReader())
                 {
                     var rows = new List<string>();
@@ -51,6 +53,18 @@ namespace ClientServerApp.Tests
                     return rows.ToArray();
                 }
             }
+        }
+
+        /// <summary>
+        /// How many files this process holds open on the working directory's database.
+        /// </summary>
+        private static int OpenDatabaseFiles()
+        {
+            Process ls = Process.Start(new ProcessStartInfo("ls", "-l /proc/" + Process.GetCurrentProcess().Id + "/fd")
+                { RedirectStandardOutput = true, UseShellExecute = false });
+            string[] lines = ls.StandardOutput.ReadToEnd().Split('\n');
+            ls.WaitForExit();
+            return lines.Count(line => line.EndsWith(" " + Path.GetFullPath("mydatabase.sqlite")));
         }
 
         /// <summary>
@@ -180,7 +194,8 @@ namespace ClientServerApp.Tests
             Assert.IsType<LoginUC>(Shown(app));
             Assert.Equal("User was created successfully!", Text(Shown(app), "lError"));
             Assert.Equal(new object[] { "CORP" }, Domains(Shown(app)));
-            Assert.Equal(new[] { "alice|pw|CORP" }, Query("SELECT LOGIN, PASSWORD, DOMAIN FROM Users"));
+            Assert.Equal(new[] { "alice|CORP" }, Query("SELECT LOGIN, DOMAIN FROM Users"));
+            Assert.NotEqual(new[] { "pw" }, Query("SELECT PASSWORD FROM Users"));
         }
 
         [Fact]
@@ -200,7 +215,7 @@ namespace ClientServerApp.Tests
             Fill(Shown(app), "tUsername", "ALICE", "tDomain", "corp", "tNewPassword", "pw", "tNewPasswordAgain", "pw");
             ((CreateUserUC)Shown(app)).CreateUserImpl();
             Assert.Equal("User was not created!", Text(Shown(app), "lError"));
-            Assert.Equal(new[] { "alice|a|CORP" }, Query("SELECT LOGIN, PASSWORD, DOMAIN FROM Users"));
+            Assert.Equal(new[] { "alice|CORP" }, Query("SELECT LOGIN, DOMAIN FROM Users"));
 
             app.ShowCreateUserScreen();
             Click(Shown(app), "bCancel_Click");
@@ -212,12 +227,12 @@ namespace ClientServerApp.Tests
         [Fact]
         public void LoginShowsTheMainScreen()
         {
-            NewWorkingDirectory("alice", "pw", "CORP");
+            NewWorkingDirectory("alice", "pw", "CORP", "a_ice", "pw", "CORP");
             TestApplication app = Start();
-            Login(app, "alice", "pw", "CORP");
+            Login(app, "a_ice", "pw", "CORP");
 
             Assert.IsType<MainUC>(Shown(app));
-            Assert.Equal("Hello, alice!", Text(Shown(app), "lHello"));
+            Assert.Equal("Hello, a_ice!", Text(Shown(app), "lHello"));
             Assert.Equal("You have successfully logged in!", Text(Shown(app), "lError"));
         }
 
@@ -238,21 +253,26 @@ namespace ClientServerApp.Tests
         [Fact]
         public void ChangePasswordChangesTheRowAndOnlyTheNewPasswordLogsIn()
         {
-            NewWorkingDirectory("alice", "old", "CORP");
+            NewWorkingDirectory("a_ice", "old", "CORP", "alice", "other", "CORP");
+            string[] before = Query("SELECT LOGIN, PASSWORD FROM Users ORDER BY LOGIN");
             TestApplication app = Start();
-            Login(app, "alice", "old", "CORP");
+            Login(app, "a_ice", "old", "CORP");
             Click(Shown(app), "llChangePassword_LinkClicked");
             ChangePassword(app, "old", "new", "new");
 
             Assert.IsType<MainUC>(Shown(app));
             Assert.Equal("Password has been changed!", Text(Shown(app), "lError"));
-            Assert.Equal(new[] { "new" }, Query("SELECT PASSWORD FROM Users"));
+            string[] after = Query("SELECT LOGIN, PASSWORD FROM Users ORDER BY LOGIN");
+            Assert.NotEqual(before[0], after[0]);
+            Assert.NotEqual("a_ice|new", after[0]);
+            Assert.Equal(before[1], after[1]);
+            Assert.Equal(1, OpenDatabaseFiles());
 
             app.session.Logout();
             app.ShowLoginScreen();
-            Login(app, "alice", "old", "CORP");
+            Login(app, "a_ice", "old", "CORP");
             Assert.IsType<LoginUC>(Shown(app));
-            Login(app, "alice", "new", "CORP");
+            Login(app, "a_ice", "new", "CORP");
             Assert.IsType<MainUC>(Shown(app));
         }
 
@@ -260,6 +280,7 @@ namespace ClientServerApp.Tests
         public void ChangePasswordRefusesBadInputAndKeepsTheRow()
         {
             NewWorkingDirectory("alice", "old", "CORP");
+            string[] before = Query("SELECT PASSWORD FROM Users");
             TestApplication app = Start();
             Login(app, "alice", "old", "CORP");
             app.ShowChangePasswordScreen();
@@ -269,7 +290,7 @@ namespace ClientServerApp.Tests
                 Assert.IsType<ChangePasswordUC>(Shown(app));
                 Assert.Equal("Invalid credentials!", Text(Shown(app), "lError"));
             }
-            Assert.Equal(new[] { "old" }, Query("SELECT PASSWORD FROM Users"));
+            Assert.Equal(before, Query("SELECT PASSWORD FROM Users"));
 
             Click(Shown(app), "bCancel_Click");
             Assert.IsType<MainUC>(Shown(app));
