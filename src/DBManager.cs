@@ -15,22 +15,22 @@ namespace ClientServerApp
         SQLiteConnection connection;
         private const string passwordHashPrefix = "PBKDF2:";
         private const int passwordHashIterations = 100000;
-        public DBManager(int loggerMode = 0, string connectionString = "")
+        public DBManager(int loggerMode = 0, string databaseFile = "")
         {
             logger = new Logger(loggerMode);
-            if (!connectionString.Equals(""))
-                dbDefaultPath = connectionString;
+            if (!databaseFile.Equals(""))
+                dbDefaultPath = databaseFile;
             dbDefaultPath = getDataBasePath() + dbDefaultPath;
         }
 
-        public bool Connect(string connectionString = "")
+        public bool Connect(string databasePath = "")
         {
-            if (connectionString.Equals(""))
-                connectionString = dbDefaultPath;
+            if (databasePath.Equals(""))
+                databasePath = dbDefaultPath;
             logger.Debug("DBManager.Connect() called");
-            if (!File.Exists(connectionString))
+            if (!File.Exists(databasePath))
             {
-                logger.Error("DBManager.Connect(): file '"+ connectionString+ "' is not found. Connection has failed");
+                logger.Error("DBManager.Connect(): file '"+ databasePath+ "' is not found. Connection has failed");
                 return false;
             }
             bool success = false;
@@ -38,14 +38,14 @@ namespace ClientServerApp
             {
                 if (connection != null)
                     connection.Dispose();
-                connection = new SQLiteConnection("Data Source=" + connectionString);
+                connection = new SQLiteConnection("Data Source=" + databasePath);
                 connection.Open();
                 success = true;
-                logger.Debug("DBManager.Connect() has successfully connected to '"+ connectionString+ "'");
+                logger.Debug("DBManager.Connect() has successfully connected to '"+ databasePath+ "'");
             }
             catch (SQLiteException e)
             {
-                logger.Error("DBManager.Connect() has got exception when trying to connect to '" + connectionString+ "', exception: " + e.ToString());
+                logger.Error("DBManager.Connect() has got exception when trying to connect to '" + databasePath+ "', exception: " + e.ToString());
                 connection.Dispose();
             }
 
