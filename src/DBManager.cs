@@ -149,7 +149,7 @@ namespace ClientServerApp
             while (reader.Read())
             {
                 string domain = Convert.ToString(reader["DOMAIN"]);
-                list.Add(Convert.ToString(reader["DOMAIN"]));
+                list.Add(domain);
                 logger.Debug("DBManager.SelectDistinctDomains(): domain '" + domain + "' added!");
             }
             reader.Close();

@@ -20,7 +20,6 @@ namespace ClientServerApp
         /// </summary>
         private static int getLoggerModeCode(String[] args)
         {
-            int result = 0;
             foreach (String arg in args) {
                 if (arg.Contains("log_error"))
                 {
@@ -31,7 +30,7 @@ namespace ClientServerApp
                     return 3;
                 }
             }
-            return result;
+            return 0;
         }
     }
 }
